@@ -115,9 +115,14 @@ namespace Rentetor.MetalSlug.Reinforcement
         #region ISaveable
 
         /// <summary>
-        /// Resets to the start value that applies now, not to a copy from the first access.
+        /// Resets to the start value that applies now, not to a copy from the first access, and
+        /// notifies listeners so views refresh.
         /// </summary>
-        public void Clear() => _data = new() { reinforcementPoint = StartPoints };
+        public void Clear()
+        {
+            _data = new() { reinforcementPoint = StartPoints };
+            CallUpdateCallback();
+        }
         
         public string Serialize() => JsonUtility.ToJson(SaveData);
 

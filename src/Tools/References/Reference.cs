@@ -1,0 +1,10 @@
+namespace Rentetor.Tools.References
+{
+    /// <summary>
+    /// Holds one value.
+    /// </summary>
+    public class Reference<T>
+    {
+        public T Value { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Values
+{
+    [System.Serializable]
+    public class IntValueRef : ValueRef<int>
+    {
+        public IntValueRef(int value) : base(value)
+        {
+        }
+    }
+}
