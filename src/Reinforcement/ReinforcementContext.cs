@@ -42,7 +42,7 @@ namespace Rentetor.MetalSlug.Reinforcement
                 }
                 // A difficulty entry overrides both default values together; start and max come
                 // from the same settings.
-                if(_difficultyTable.TryGetValues(out var start, out var max))
+                if(_difficultyTable.TryGetValues(out var start, out _))
                 {
                     return start;
                 }
@@ -57,7 +57,7 @@ namespace Rentetor.MetalSlug.Reinforcement
                 {
                     return 0;
                 }
-                if (_difficultyTable.TryGetValues(out var start, out var max))
+                if (_difficultyTable.TryGetValues(out _, out var max))
                 {
                     return max;
                 }
