@@ -14,10 +14,7 @@ namespace Rentetor.MetalSlug.Reinforcement
         /// The delegate is cached so that the same instance is removed in OnDisable as was added in
         /// OnEnable.
         /// </summary>
-        private System.Action OnUpdateCallback => _onUpdateCallback ??= () =>
-        {
-            OnUpdate();
-        };
+        private System.Action OnUpdateCallback => _onUpdateCallback ??= OnUpdate;
 
         private void OnEnable()
         {
